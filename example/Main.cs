@@ -25,7 +25,6 @@ var player = new GameObject("player") { tag = "Player" };
 var character = player.AddComponent<chartest>();
 player.AddComponent<WeaponSwitch>();
 character.equipment = new[] { "fist", "pistol", "rifle" }.Select(name => new GameObject(name).AddComponent<Equipment>()).ToArray();
-Array.Resize(ref character.equipment, 9);
 character.currentEquip = character.equipment[0];
 
 var enemy = new GameObject("enemy");

@@ -29,14 +29,13 @@ public class WeaponSwitch : MonoBehaviour
                 //if index number is higher than 0, then subtract one from said number to make up for the difference in array indexes
 				if (i > 0) 
 				{
-					// Keys 0 and 1 both select slot 0; key 9 selects slot 8, so equipment needs at
-					// least nine entries to avoid an index error.
+					// Keys 0 and 1 both select slot 0; key 9 selects slot 8; a key past the last slot does nothing.
 					weaponIndex = i - 1;
 				}
 			
 				//as a failsafe, check if weapon slot is null to avoid breaking anything
                 //If slot not empty, then switch weapon to the selected slot
-				if (charTest.equipment[weaponIndex] != null) 
+				if (weaponIndex < charTest.equipment.Length && charTest.equipment[weaponIndex] != null) 
 				{
 					// currentEquip must already be set, or this call fails. If several keys are
 					// pressed in one frame, the highest-numbered valid one wins.
